@@ -191,7 +191,7 @@ public class MarineTroopHitDownToRun : MonoBehaviour {
     }
     /// <summary>
     /// Turns toward the player, then on about one frame in five (Random.Range(0, 5) gives 0 to 4)
-    /// sets isZombieHitPlayer and queues ZombieHitPlayer, while the attack clip plays and the ray
+    /// sets isZombieHitPlayer and queues SoliderHitPlayer, while the attack clip plays and the ray
     /// hits something.
     /// </summary>
     void Attack()
@@ -221,12 +221,12 @@ public class MarineTroopHitDownToRun : MonoBehaviour {
                     Vector3 r = Vector3.Reflect(dir1, Hit.normal);
                     Debug.DrawLine(transform.position, Hit.point, Color.red);
                     Debug.DrawRay(Hit.point, r, Color.green);
-                    // isZombieHit keeps more than one ZombieHitPlayer call from being queued;
+                    // isZombieHit keeps more than one SoliderHitPlayer call from being queued;
                     // PlayAudioClip clears it.
                     if (!isZombieHit)
                     {
                         isZombieHit = true;
-                        Invoke("ZombieHitPlayer", 1.3f);
+                        Invoke("SoliderHitPlayer", 1.3f);
                     }
                 }
             }
@@ -244,6 +244,11 @@ public class MarineTroopHitDownToRun : MonoBehaviour {
     {
         checkAudio = true;
         print("invoke called");
+    }
+    void ZombieRun()
+    {
+        if (sound)
+            audio.PlayOneShot(zombieFootStep, 1f);
     }
     void ReloadAnimStop()
     {
