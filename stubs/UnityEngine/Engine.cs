@@ -91,7 +91,7 @@ namespace UnityEngine
 			}
 			Physics.Step();
 			foreach (MonoBehaviour behaviour in behaviours)
-				if (behaviour.enabled && behaviour.started && scene.Contains(behaviour.gameObject))
+				if (behaviour.enabled && behaviour.started)
 					Send(behaviour, "OnGUI");
 			tap = null;
 			foreach (GameObject go in destroyed)

@@ -115,12 +115,15 @@ namespace UnityEngine
 
 		static void Tell(Tuple<SphereCollider, SphereCollider> pair, string message)
 		{
-			foreach (Component component in pair.Item1.gameObject.components.ToArray())
+			Tell(pair.Item1.gameObject, message, pair.Item2);
+			Tell(pair.Item2.gameObject, message, pair.Item1);
+		}
+
+		static void Tell(GameObject go, string message, Collider other)
+		{
+			foreach (Component component in go.components.ToArray())
 				if (component is MonoBehaviour)
-					Engine.Send((MonoBehaviour)component, message, pair.Item2);
-			foreach (Component component in pair.Item2.gameObject.components.ToArray())
-				if (component is MonoBehaviour)
-					Engine.Send((MonoBehaviour)component, message, pair.Item1);
+					Engine.Send((MonoBehaviour)component, message, other);
 		}
 	}
 }
