@@ -146,7 +146,6 @@ namespace UnityEngine
 	{
 		public static float timeScale = 1;
 		public static float deltaTime { get { return 0.02f * timeScale; } }
-		public static float time { get { return (float)Engine.now; } }
 	}
 
 	public class WaitForSeconds
