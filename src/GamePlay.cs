@@ -6,5 +6,6 @@ using UnityEngine;
 /// </summary>
 public class GamePlay : MonoBehaviour {
 	public static bool isPause, gamestop;
-	public static int playerHealth = 100, score;
+	public static float playerHealth = 100;
+	public static int score;
 }

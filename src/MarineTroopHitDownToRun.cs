@@ -153,7 +153,7 @@ public class MarineTroopHitDownToRun : MonoBehaviour {
 			}
             else if (Vector3.Distance(_me.position, player.position) <= attackDist && !GamePlay.isPause)
             {
-				// Runs every frame while in range, so health drops by 1 per frame, not per blow.
+				// Runs every frame while in range, so health drops by damage points a second.
 				count = count +1;
 				attaks = true;
 				attack2 = true;
@@ -167,7 +167,7 @@ public class MarineTroopHitDownToRun : MonoBehaviour {
                 isEnemyAttack = true;
                 print("enemy attack");
 
-                GamePlay.playerHealth-=1;
+                GamePlay.playerHealth-=damage*Time.deltaTime;
 				// The soldierattack gate limits only the sound; the damage above is not gated.
 				if(soldierattack == true)
 				{

@@ -55,7 +55,8 @@ public class SoldierTests
 		Engine.Run(95);
 		Assert.Equal(sounds, Scene.Count(output, "sound zombieAttack1"));
 		Assert.True(MarineTroopHitDownToRun.isEnemyHitDown);
-		Assert.Equal(100 - 99, GamePlay.playerHealth);
+		// 99 attacking frames of 0.02 s at 0.5 points a second.
+		Assert.Equal(100 - 99 * 0.02f * 0.5f, GamePlay.playerHealth, 3);
 		Assert.Equal(new Vector3(0, 0, 3), soldier.position);
 		Engine.Run(1);
 		Assert.False(MarineTroopHitDownToRun.isEnemyHitDown);
