@@ -255,8 +255,8 @@ public class MarineTroopHitDownToRun : MonoBehaviour {
         isEnemyHitDown = false;
     }
     /// <summary>
-    /// Each call leaves a new GameObject in the scene, because nothing shown destroys it; the clip
-    /// also plays again at volume 2 on this object's own AudioSource.
+    /// Each call makes a new GameObject, destroyed once the clip is over; the clip also plays again
+    /// at volume 2 on this object's own AudioSource.
     /// </summary>
     void PlayAudioClip(AudioClip clip, Vector3 position, float volume)
     {
@@ -267,6 +267,7 @@ public class MarineTroopHitDownToRun : MonoBehaviour {
         source.volume = volume;
         source.minDistance = 20f;
         source.Play();
+        Destroy(go, clip.length);
         audio.PlayOneShot(clip, 2f);
         isZombieHit = false;
     }

@@ -73,6 +73,7 @@ public class status10 : MonoBehaviour {
         source.volume = volume;
         source.minDistance = 20f;
         source.Play();
+        Destroy(go, clip.length);
         audio.PlayOneShot(clip, 2f);
     }
 }

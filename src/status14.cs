@@ -72,6 +72,7 @@ public class status14 : MonoBehaviour
         source.volume = volume;
         source.minDistance = 20f;
         source.Play();
+        Destroy(go, clip.length);
         audio.PlayOneShot(clip, 2f);
     }
 }

@@ -70,6 +70,7 @@ public class status15 : MonoBehaviour {
         source.volume = volume;
         source.minDistance = 20f;
         source.Play();
+        Destroy(go, clip.length);
         audio.PlayOneShot(clip, 2f);
     }
 }

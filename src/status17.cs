@@ -69,6 +69,7 @@ public class status17 : MonoBehaviour {
         source.volume = volume;
         source.minDistance = 20f;
         source.Play();
+        Destroy(go, clip.length);
         audio.PlayOneShot(clip, 2f);
     }
 }

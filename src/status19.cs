@@ -79,6 +79,7 @@ public class status19 : MonoBehaviour {
         source.volume = volume;
         source.minDistance = 20;
         source.Play();
+        Destroy(go, clip.length);
         audio.PlayOneShot(clip,2);
     }
 

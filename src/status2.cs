@@ -98,6 +98,7 @@ public class status2 : MonoBehaviour
 		source.volume = volume;
 		source.minDistance=20;
 		source.Play();
+		Destroy(go, clip.length);
 		audio.PlayOneShot(clip,2);
 	}
 

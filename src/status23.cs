@@ -77,6 +77,7 @@ public class status23 : MonoBehaviour {
         source.volume = volume;
         source.minDistance = 20;
         source.Play();
+        Destroy(go, clip.length);
         audio.PlayOneShot(clip,2);
     }
 

@@ -75,6 +75,7 @@ public class status24 : MonoBehaviour {
         source.volume = volume;
         source.minDistance = 20;
         source.Play();
+        Destroy(go, clip.length);
         audio.PlayOneShot(clip,2);
     }
 

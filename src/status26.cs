@@ -76,6 +76,7 @@ public class status26 : MonoBehaviour {
         source.volume = volume;
         source.minDistance = 20;
         source.Play();
+        Destroy(go, clip.length);
         audio.PlayOneShot(clip,2);
     }
 

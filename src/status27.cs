@@ -74,6 +74,7 @@ public class status27 : MonoBehaviour {
         source.volume = volume;
         source.minDistance = 20;
         source.Play();
+        Destroy(go, clip.length);
         audio.PlayOneShot(clip,2);
     }
 

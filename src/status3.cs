@@ -93,6 +93,7 @@ public class status3 : MonoBehaviour
 		source.volume = volume;
 		source.minDistance=20;
 		source.Play();
+		Destroy(go, clip.length);
 		audio.PlayOneShot(clip,2);
 	}
 

@@ -70,6 +70,7 @@ public class status30 : MonoBehaviour {
 		temp_Audio_source.volume =volume;
 		temp_Audio_source.minDistance=20;
 		temp_Audio_source.Play ();
+		Destroy(one_shot_audio, clip.length);
 		audio.PlayOneShot(clip,2.0F);
 	}
 }

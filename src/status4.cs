@@ -81,6 +81,7 @@ public class status4 : MonoBehaviour
 		source.minDistance = 20;
 
 		source.Play();
+		Destroy(go, clip.length);
 		audio.PlayOneShot (clip, 2);
 	}
 }

@@ -85,6 +85,7 @@ public class status5 : MonoBehaviour
 		source.minDistance = 20;
 
 		source.Play();
+		Destroy(go, clip.length);
 		audio.PlayOneShot (clip, 2);
 	}
 }

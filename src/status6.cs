@@ -83,6 +83,7 @@ public class status6 : MonoBehaviour
 		source.minDistance = 20;
 		
 		source.Play();
+		Destroy(go, clip.length);
 		audio.PlayOneShot (clip, 2);
 	}
 }

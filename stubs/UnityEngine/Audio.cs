@@ -6,6 +6,10 @@ namespace UnityEngine
 {
 	public class AudioClip : Object
 	{
+		/// <summary>
+		/// Seconds of sound: none, since the clips are blank placeholders.
+		/// </summary>
+		public float length { get { return 0; } }
 	}
 
 	public class AudioSource : Behaviour

@@ -97,7 +97,7 @@ namespace UnityEngine
 			foreach (GameObject go in destroyed)
 			{
 				scene.Remove(go);
-				timers.RemoveAll(timer => timer.owner.gameObject == go);
+				timers.RemoveAll(timer => timer.owner != null && timer.owner.gameObject == go);
 			}
 			destroyed.Clear();
 			if (pendingLevel >= 0)

@@ -23,6 +23,20 @@ namespace UnityEngine
 		{
 			Engine.destroyed.Add((GameObject)obj);
 		}
+
+		/// <summary>
+		/// Removes a GameObject at the end of the frame in which t seconds are over.
+		/// </summary>
+		public static void Destroy(Object obj, float t)
+		{
+			Engine.timers.Add(new Engine.Timer { routine = DestroyLater(obj), due = Engine.now + t });
+		}
+
+		static IEnumerator DestroyLater(Object obj)
+		{
+			Destroy(obj);
+			yield break;
+		}
 	}
 
 	public class GameObject : Object
