@@ -140,7 +140,7 @@ public class MarineTroopHitDownToRun : MonoBehaviour {
 					_me.rotation = Quaternion.Slerp(_me.rotation, Quaternion.LookRotation(player.position - _me.position), 9 * Time.deltaTime);
 					_me.eulerAngles = new Vector3(0, _me.eulerAngles.y, 0);
 					Vector3 v = _me.TransformDirection(0, 0, localSpeed);
-					rigidbody.MovePosition(new Vector3(rigidbody.position.x, rigidbody.position.y, rigidbody.position.z) + v * Time.deltaTime);
+					rigidbody.MovePosition(rigidbody.position + v * Time.deltaTime);
 					model.animation.Play(moveAnim.name);
 					// Queues ZombieRun after 2 seconds only once; Attack clears isZombieRun so it
 					// can be queued again.
@@ -199,7 +199,7 @@ public class MarineTroopHitDownToRun : MonoBehaviour {
         _me.rotation = Quaternion.Slerp(_me.rotation, Quaternion.LookRotation(player.position - _me.position), 9 * Time.deltaTime);
         _me.eulerAngles = new Vector3(0, _me.eulerAngles.y, 0);
         Vector3 vct = _me.TransformDirection(0, 0, localSpeed);
-        rigidbody.MovePosition(new Vector3(rigidbody.position.x, rigidbody.position.y, rigidbody.position.z) + vct * Time.deltaTime);
+        rigidbody.MovePosition(rigidbody.position + vct * Time.deltaTime);
         isZombieRun = false;
         if (model.animation.IsPlaying(attackAnim.name))
         {
