@@ -17,8 +17,8 @@ public class leadsbool : MonoBehaviour
 	
 	void OnGUI()
 	{
-		// 300/60 is 5, so each term is a fifth: on 800x480 the button sits at 160,96, size 160x96.
-		if(GUI.Button(new Rect(Screen.width*(1f/(300f/60f)),Screen.height*(1f/5f),Screen.width*(1f/(300f/60f)),Screen.height*(1f/5f)),"leadbolt"))
+		// Each term is a fifth: on 800x480 the button sits at 160,96, size 160x96.
+		if(GUI.Button(new Rect(Screen.width*(1f/5f),Screen.height*(1f/5f),Screen.width*(1f/5f),Screen.height*(1f/5f)),"leadbolt"))
 			{
 				Application.LoadLevel(1);
 				AppTrackerAndroid.loadModule ("inapp");
